@@ -65,7 +65,7 @@ namespace Carver_Recovery
 
             // The last path segment, e.g. "D:\\imgs\\disk.dd" gives "disk.dd", names the output
             // folder.
-            String drive = image.Split('\\')[image.Split('\\').Length - 1];
+            String drive = Path.GetFileName(image);
 
             // A FileTime suffix gives each run its own folder, so repeated runs on one image never
             // collide.
@@ -108,7 +108,7 @@ namespace Carver_Recovery
                     fileType = f.Split('.')[f.Split('.').Length - 1];
                 }
 
-                String filereal = f.Split('\\')[f.Split('\\').Length - 1];
+                String filereal = Path.GetFileName(f);
                 // Removes every occurrence of the file name from the path, which also cuts a
                 // folder segment that contains the same text.
                 String location = f.Replace(filereal, "");
