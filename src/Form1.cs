@@ -33,7 +33,7 @@ namespace Carver_Recovery
         }
 
 
-        private void startProgram(string filename, string args)
+        private bool startProgram(string filename, string args)
         {
             try
             {
@@ -52,8 +52,9 @@ namespace Carver_Recovery
                 proc = System.Diagnostics.Process.Start(proc.StartInfo);
                 proc.WaitForExit();
                 proc.Close();
+                return true;
             }
-            catch (Exception Err) { Console.WriteLine(Err.ToString()); }
+            catch (Exception Err) { Console.WriteLine(Err.ToString()); return false; }
         }
 
         private void recover()
@@ -73,9 +74,13 @@ namespace Carver_Recovery
 
             String parameters = "\"" + strFileName + "\" -o \"" + outputFolder + "\"";
 
-            // Blocks the UI thread until the carver exits; any launch failure is only logged, so
-            // loading then goes on against a folder that may not exist.
-            startProgram("scalpel.exe", parameters);
+            // Blocks the UI thread until the carver exits; if it can't be started the run stops
+            // here.
+            if (!startProgram("scalpel.exe", parameters))
+            {
+                statusText.Text = "Carver could not be started";
+                return;
+            }
 
             // Rows from the previous run are cleared only after carving, so they stay visible
             // while it runs.
@@ -98,8 +103,8 @@ namespace Carver_Recovery
                 String additionDate = shellFile.Properties.System.DateModified.ValueAsObject.ToString();
                 String createDate = shellFile.Properties.System.DateCreated.ValueAsObject.ToString();
                 // Size in thousands of bytes using integer division, e.g. 2,500 bytes shows as
-                // "2". Int32.Parse throws for files of 2 GB or more.
-                String size = ((Int32.Parse(shellFile.Properties.System.Size.ValueAsObject.ToString()) / 1000)).ToString();
+                // "2".
+                String size = ((Int64.Parse(shellFile.Properties.System.Size.ValueAsObject.ToString()) / 1000)).ToString();
                 String fileType = "";
                 if (f.Contains("."))
                 {
@@ -118,9 +123,8 @@ namespace Carver_Recovery
                 String MD5 = GetMd5HashFromFile(f);
                 String SHA = GetSHAFromFile(f);
 
-                // Matches "mso" anywhere in the full path, folder names included, not just the
-                // extension.
-                if (f.Contains("mso"))
+                // Only files carved with the ".mso" extension.
+                if (f.EndsWith(".mso"))
                 {
                     try
                     {
@@ -138,6 +142,7 @@ namespace Carver_Recovery
                         // child.
                         string output = cmd.StandardOutput.ReadToEnd().ToLower();
                         cmd.WaitForExit();
+                        cmd.Close();
 
                         Console.WriteLine("output is: " + output);
                         Console.WriteLine("\r\n\r\n file is: " + f + "   -   " + f.Replace(fileType, "xlsx") + "\r\n\r\n");
@@ -396,12 +401,11 @@ namespace Carver_Recovery
 
                         File.AppendAllText(sfd.FileName, csvline);
                     }
+
+                    statusText.Text = "Results exported";
                 }
             }
             catch (Exception ex) { Console.WriteLine(ex.ToString()); }
-
-            // Set even when the dialog is cancelled or the write fails.
-            statusText.Text = "Results exported";
         }
         private void exportFilesBut_Click(object sender, EventArgs e)
         {
@@ -421,14 +425,17 @@ namespace Carver_Recovery
 
         private void openSelected_Click(object sender, EventArgs e)
         {
-            // CurrentCell is null when nothing is selected, and this handler has no try/catch.
-            DataGridViewRow row = fileResults.CurrentCell.OwningRow;
-            String thefile = row.Cells[6].Value.ToString() + row.Cells[0].Value.ToString();
+            try
+            {
+                DataGridViewRow row = fileResults.CurrentCell.OwningRow;
+                String thefile = row.Cells[6].Value.ToString() + row.Cells[0].Value.ToString();
 
-            Console.WriteLine("file name is:" + thefile);
+                Console.WriteLine("file name is:" + thefile);
 
-            System.Diagnostics.Process.Start(thefile);
-            statusText.Text = "File opened";
+                System.Diagnostics.Process.Start(thefile);
+                statusText.Text = "File opened";
+            }
+            catch (Exception ex) { Console.WriteLine(ex.ToString()); }
         }
 
         private void exportSelected_Click(object sender, EventArgs e)
@@ -454,9 +461,8 @@ namespace Carver_Recovery
 
         private void setBut_Click(object sender, EventArgs e)
         {
-            // Ensures a trailing backslash because folder names are built by plain concatenation;
-            // an empty box throws on the index.
-            if (storeText.Text[storeText.Text.Length - 1] != '\\')
+            // Ensures a trailing backslash because folder names are built by plain concatenation.
+            if (!storeText.Text.EndsWith("\\"))
                 storeText.Text += "\\";
 
             carverFolder = storeText.Text;

@@ -67,6 +67,30 @@ namespace Carver_Recovery.Tests
                 DataGridViewRow jpg = Row(form, "jpg");
                 Assert.AreEqual(Hex(MD5.Create(), jpeg).ToLower(), jpg.Cells["md5Col"].Value);
                 Assert.AreEqual(Hex(SHA1.Create(), jpeg), jpg.Cells["shaCol"].Value);
+
+                // A carver that can't be started stops the run; it isn't reported as finished.
+                String path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", tempFolder);
+                try
+                {
+                    Search(form, image);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                Assert.AreNotEqual("Finished", Get<Label>(form, "statusText").Text);
+            }
+        }
+
+        [Test]
+        public void OpenSelectedWithNoCurrentCellDoesNotThrow()
+        {
+            using (Form1 form = Open())
+            {
+                Search(form, MakeImage());
+                Get<DataGridView>(form, "fileResults").CurrentCell = null;
+                Get<Button>(form, "openSelected").PerformClick();
             }
         }
 
