@@ -100,7 +100,7 @@ namespace Carver_Recovery
                 String strTags = "";
                 Boolean bFirst = true;
 
-                String additionDate = shellFile.Properties.System.DateModified.ValueAsObject.ToString();
+                String modifiedDate = shellFile.Properties.System.DateModified.ValueAsObject.ToString();
                 String createDate = shellFile.Properties.System.DateCreated.ValueAsObject.ToString();
                 // Size in thousands of bytes using integer division, e.g. 2,500 bytes shows as
                 // "2".
@@ -188,7 +188,7 @@ namespace Carver_Recovery
                     }
                 }
 
-                addFile(f, strTags, additionDate, createDate, size, fileType, filereal, location, MD5, SHA);
+                addFile(f, strTags, modifiedDate, createDate, size, fileType, filereal, location, MD5, SHA);
             }
 
             exportFilesBut.Visible = true;
@@ -224,8 +224,7 @@ namespace Carver_Recovery
 
         /// <summary>
         /// Appends one grid row in column order: name, tags, created, modified, size, kind, where,
-        /// MD5, SHA. Callers pass modified before created, so their order differs from the
-        /// parameter names.
+        /// MD5, SHA.
         /// </summary>
         private void addFile(String filename, String tags, String modified, String created, String size, String kind, String name, String where, String MD5, String SHA)
         {
