@@ -62,11 +62,9 @@ namespace Carver_Recovery
             strFileName = driveImage.Text;
             statusText.Text = "Extracting files from image...";
 
-            String image = strFileName;
-
             // The last path segment, e.g. "D:\\imgs\\disk.dd" gives "disk.dd", names the output
             // folder.
-            String drive = Path.GetFileName(image);
+            String drive = Path.GetFileName(strFileName);
 
             // A FileTime suffix gives each run its own folder, so repeated runs on one image never
             // collide.
